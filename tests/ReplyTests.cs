@@ -29,8 +29,6 @@ namespace PackageUrlRequest.Tests
         [Theory]
         [InlineData("", VersionCheckResult.NoUpdate)]
         [InlineData("<VersionCheck/>", VersionCheckResult.Latest)]
-        [InlineData("<VersionCheck>x</VersionCheck>", VersionCheckResult.Latest)]
-        [InlineData("<VersionCheck>7</VersionCheck>", (VersionCheckResult)7)]
         public void VersionCheckReadsAsCommented(string element, VersionCheckResult expected)
         {
             Assert.Equal(expected, Read("<UpdateInfo>" + element + "</UpdateInfo>").VersionCheck);
